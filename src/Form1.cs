@@ -113,6 +113,7 @@ namespace norreTec
 
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (this.comboBox1.SelectedIndex == -1) return;
             char[] separator = new char[] { ';' };
             string[] strArray = new string[3];
             listCounter = this.comboBox1.SelectedIndex;
