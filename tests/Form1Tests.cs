@@ -83,6 +83,11 @@ namespace norreTec.Tests
             return Find<ComboBox>(f, "comboBox1").Items.Cast<object>().Select(Convert.ToString).ToArray();
         }
 
+        private static string[] Selected(Form f)
+        {
+            return new[] { "txtDescription", "txtTrackingNumber", "txtCarrier" }.Select(n => Find<TextBox>(f, n).Text).ToArray();
+        }
+
         [Fact]
         public void FirstStartCreatesEmptyListAfterWelcome()
         {
@@ -104,6 +109,92 @@ namespace norreTec.Tests
                 On(Main, f => f.Close()),
                 Answer("Bye!", DialogResult.OK));
             Assert.Equal(new[] { "Books;1Z999;UPS", "Shoes;9400;USPS" }, shown);
+        }
+
+        [Fact]
+        public void AddAppendsRecordAndCancelAddsNone()
+        {
+            this.Seed("Books;1Z999;UPS");
+            Run(On(Main, f => Click(f, "btnAdd")),
+                On("Add record", f => {
+                    Find<TextBox>(f, "txtDescription").Text = "Shoes";
+                    Find<TextBox>(f, "txtTrackingNumber").Text = "94 00";
+                    Find<TextBox>(f, "txtCarrier").Text = "USPS";
+                    Click(f, "btnOK");
+                }),
+                Answer("Good news!!!", DialogResult.OK),
+                On(Main, f => Click(f, "btnAdd")),
+                On("Add record", f => {
+                    Find<TextBox>(f, "txtDescription").Text = "Hat";
+                    Click(f, "btnCancel");
+                }),
+                On(Main, f => f.Close()),
+                Answer("Bye!", DialogResult.OK));
+            Assert.Equal(new[] { "Books;1Z999;UPS", "Shoes;9400;USPS" }, File.ReadAllLines(this.List));
+        }
+
+        [Fact]
+        public void SelectShowsTheRecordsParts()
+        {
+            this.Seed("Books;1Z999;UPS", "Shoes;9400;USPS");
+            string[] parts = null;
+            Run(On(Main, f => {
+                    Find<ComboBox>(f, "comboBox1").SelectedIndex = 1;
+                    parts = Selected(f);
+                    f.Close();
+                }),
+                Answer("Bye!", DialogResult.OK));
+            Assert.Equal(new[] { "Shoes", "9400", "USPS" }, parts);
+        }
+
+        [Fact]
+        public void ChangeRewritesTheSelectedRecordInPlace()
+        {
+            this.Seed("Books;1Z999;UPS", "Shoes;9400;USPS", "Hat;77;DHL");
+            Run(On(Main, f => { Find<ComboBox>(f, "comboBox1").SelectedIndex = 1; Click(f, "btnChange"); }),
+                On("Change record", f => {
+                    Find<TextBox>(f, "txtDescription").Text = "Boots";
+                    Find<TextBox>(f, "txtTrackingNumber").Text += " 1";
+                    Click(f, "btnOK");
+                }),
+                Answer("Good news!!!", DialogResult.OK),
+                On(Main, f => f.Close()),
+                Answer("Bye!", DialogResult.OK));
+            Assert.Equal(new[] { "Books;1Z999;UPS", "Boots;94001;USPS", "Hat;77;DHL" }, File.ReadAllLines(this.List));
+        }
+
+        [Fact]
+        public void RemoveAsksAndTakesTheRecordOutOnlyOnYes()
+        {
+            this.Seed("Books;1Z999;UPS", "Shoes;9400;USPS");
+            string[] afterNo = null;
+            Run(On(Main, f => { Find<ComboBox>(f, "comboBox1").SelectedIndex = 0; Click(f, "btnRemove"); }),
+                Answer("Confirm!!!!", DialogResult.No),
+                On(Main, f => { afterNo = File.ReadAllLines(this.List); Click(f, "btnRemove"); }),
+                Answer("Confirm!!!!", DialogResult.Yes),
+                Answer("Good news!!!", DialogResult.OK),
+                On(Main, f => f.Close()),
+                Answer("Bye!", DialogResult.OK));
+            Assert.Equal(new[] { "Books;1Z999;UPS", "Shoes;9400;USPS" }, afterNo);
+            Assert.Equal(new[] { "Shoes;9400;USPS" }, File.ReadAllLines(this.List));
+        }
+
+        [Fact]
+        public void TrackClearsTheSelectedFieldsAndDisablesTrack()
+        {
+            this.Seed("Books;1Z999;UPS");
+            string[] shown = null;
+            bool trackEnabled = true;
+            Run(On(Main, f => { Find<ComboBox>(f, "comboBox1").SelectedIndex = 0; Click(f, "btnTrack"); }),
+                Answer("Oops!", DialogResult.OK),
+                On(Main, f => {
+                    shown = Selected(f);
+                    trackEnabled = Find<Button>(f, "btnTrack").Enabled;
+                    f.Close();
+                }),
+                Answer("Bye!", DialogResult.OK));
+            Assert.Equal(new[] { "", "", "" }, shown);
+            Assert.False(trackEnabled);
         }
     }
 }
