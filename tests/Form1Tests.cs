@@ -6,7 +6,7 @@ namespace norreTec.Tests
     using System.Windows.Forms;
     using Xunit;
 
-    public class Form1Tests
+    public class Form1Tests : IDisposable
     {
         private const string Main = "norreTec by Jane Sample";
         private readonly string appdata = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + Path.DirectorySeparatorChar;
@@ -15,6 +15,11 @@ namespace norreTec.Tests
         {
             Directory.CreateDirectory(this.appdata);
             Environment.SetEnvironmentVariable("appdata", this.appdata);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(this.appdata, true);
         }
 
         private string List
