@@ -48,6 +48,9 @@ namespace norreTec
                 SaveList(this.comboBox1, dirData);
                 LoadList(dirData, this.comboBox1);
                 DoneDeed();
+                this.btnRemove.Enabled = false;
+                this.btnChange.Enabled = false;
+                this.btnTrack.Enabled = false;
             }
         }
 

@@ -117,10 +117,11 @@ namespace norreTec.Tests
         }
 
         [Fact]
-        public void AddAppendsRecordAndCancelAddsNone()
+        public void AddAppendsRecordAndEndsTheSelectionAndCancelAddsNone()
         {
             this.Seed("Books;1Z999;UPS");
-            Run(On(Main, f => Click(f, "btnAdd")),
+            bool[] enabled = null;
+            Run(On(Main, f => { Find<ComboBox>(f, "comboBox1").SelectedIndex = 0; Click(f, "btnAdd"); }),
                 On("Add record", f => {
                     Find<TextBox>(f, "txtDescription").Text = "Shoes";
                     Find<TextBox>(f, "txtTrackingNumber").Text = "94 00";
@@ -128,13 +129,17 @@ namespace norreTec.Tests
                     Click(f, "btnOK");
                 }),
                 Answer("Good news!!!", DialogResult.OK),
-                On(Main, f => Click(f, "btnAdd")),
+                On(Main, f => {
+                    enabled = new[] { Find<Button>(f, "btnRemove").Enabled, Find<Button>(f, "btnChange").Enabled };
+                    Click(f, "btnAdd");
+                }),
                 On("Add record", f => {
                     Find<TextBox>(f, "txtDescription").Text = "Hat";
                     Click(f, "btnCancel");
                 }),
                 On(Main, f => f.Close()),
                 Answer("Bye!", DialogResult.OK));
+            Assert.Equal(new[] { false, false }, enabled);
             Assert.Equal(new[] { "Books;1Z999;UPS", "Shoes;9400;USPS" }, File.ReadAllLines(this.List));
         }
 
