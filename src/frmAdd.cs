@@ -25,7 +25,7 @@ namespace norreTec
         private void btnOK_Click(object sender, EventArgs e)
         {
             myMedia.myKeyClick();
-            this.recordAssembly = this.txtDescription.Text + ";" + StringStuff.AntiSpace(this.txtTrackingNumber.Text) + ";" + this.txtCarrier.Text;
+            this.recordAssembly = this.txtDescription.Text.Replace(";", ",") + ";" + StringStuff.AntiSpace(this.txtTrackingNumber.Text).Replace(";", ",") + ";" + this.txtCarrier.Text.Replace(";", ",");
             this.editFlag = true;
             base.Close();
         }
