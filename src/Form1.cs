@@ -118,9 +118,8 @@ namespace norreTec
         {
             if (this.comboBox1.SelectedIndex == -1) return;
             char[] separator = new char[] { ';' };
-            string[] strArray = new string[3];
             listCounter = this.comboBox1.SelectedIndex;
-            strArray = Convert.ToString(this.comboBox1.Items[listCounter]).Split(separator);
+            string[] strArray = Convert.ToString(this.comboBox1.Items[listCounter]).Split(separator);
             this.txtDescription.Text = strArray[0];
             this.txtTrackingNumber.Text = strArray[1];
             this.txtCarrier.Text = strArray[2];
